@@ -1,0 +1,7 @@
+// A stand-in for Unity's UI Text.
+namespace UnityEngine.UI;
+
+public class Text
+{
+	public string text;
+}
