@@ -38,12 +38,12 @@ public class ManagerScript : MonoBehaviour
 
 	void SpawnWorm ()
 	{
-		var enemy = Instantiate (wormPrefab, RandomPosition(false), Random.rotation);
+		Instantiate (wormPrefab, RandomPosition(false), Random.rotation);
 	}
 
 	void SpawnFinger ()
 	{
-		var enemy = Instantiate (fingerPrefab, RandomPosition(true), Random.rotation);
+		Instantiate (fingerPrefab, RandomPosition(true), Random.rotation);
 	}
 
 	Vector3 RandomPosition (bool close)
